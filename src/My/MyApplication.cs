@@ -16,7 +16,6 @@ namespace ddm2xyz.My
         public MyApplication() : base(AuthenticationMode.Windows)
         {
             SaveMySettingsOnExit = true;
-            ShutdownStyle = ShutdownMode.AfterMainFormCloses;
         }
 
         [STAThread()]
