@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using ddm2xyz;
-using ddm2xyz.My;
+using Microsoft.VisualBasic.ApplicationServices;
 using Microsoft.VisualBasic.CompilerServices;
 
 namespace ddm2xyz
@@ -42,13 +42,14 @@ namespace ddm2xyz
         }
 
         /// <summary>
-        /// Title and version come from the assembly.
+        /// Title and version come from the program's own assembly, whatever started it.
         /// </summary>
         private void AboutBox1_Load(object sender, EventArgs e)
         {
-            Text = MyProject.Application.Info.Title;
-            LabelProductName.Text = MyProject.Application.Info.Title;
-            LabelVersion.Text = MyProject.Application.Info.Version.ToString();
+            var info = new AssemblyInfo(GetType().Assembly);
+            Text = info.Title;
+            LabelProductName.Text = info.Title;
+            LabelVersion.Text = info.Version.ToString();
         }
 
         private void OKButton_Click(object sender, EventArgs e)

@@ -14,8 +14,20 @@ namespace ddm2xyz.Tests
     /// Each job through the real handlers of the forms that the program makes (MyProject.Forms),
     /// with the modal windows answered as a user would.
     /// </summary>
-    public class JobTests : IDisposable
+    public class JobTests : IDisposable, IClassFixture<JobTests.MainFormDisposer>
     {
+        /// <summary>
+        /// Disposes the main form after the last test: Mono's finalizer of its status strip's
+        /// progress bar fails once the window system is gone, and that fails the run.
+        /// </summary>
+        public class MainFormDisposer : IDisposable
+        {
+            public void Dispose()
+            {
+                MyProject.Forms.Form1.Dispose();
+            }
+        }
+
         private readonly string dir = Path.Combine(Path.GetTempPath(), "ddm2xyz-" + Guid.NewGuid().ToString("N"));
         private readonly List<string> messages = new List<string>();
 
