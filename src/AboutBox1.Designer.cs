@@ -70,7 +70,6 @@ namespace ddm2xyz
             // 
             // OKButton
             // 
-            OKButton.DialogResult = DialogResult.Cancel;
             OKButton.Location = new Point(205, 85);
             OKButton.Name = "OKButton";
             OKButton.Size = new Size(75, 23);
