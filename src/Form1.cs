@@ -253,10 +253,7 @@ namespace ddm2xyz
                             sor = Conversions.ToInteger(txtBox.Lines[10].Substring(0, txtBox.Lines[10].LastIndexOf(" ")));
                             oszlop = Conversions.ToInteger(txtBox.Lines[10].Substring(txtBox.Lines[10].LastIndexOf(" ") + 1));
                             grSize = Conversions.ToInteger(txtBox.Lines[12]);
-                            // The cut length comes from line 3, not line 2, so both lines must
-                            // place their last space the same way or the substring is wrong or
-                            // throws.
-                            xstart = txtBox.Lines[2].Substring(0, txtBox.Lines[3].LastIndexOf(" "));
+                            xstart = txtBox.Lines[2].Substring(0, txtBox.Lines[2].LastIndexOf(" "));
                             // Drops everything from the last dot, so "650000.00" becomes "650000"
                             // and can go through ToInteger later.
                             xstart = xstart.Substring(0, xstart.LastIndexOf("."));

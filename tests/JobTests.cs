@@ -150,6 +150,20 @@ namespace ddm2xyz.Tests
         }
 
         [Fact]
+        public void TheFirstEastingComesFromLineTwoWhateverTheWidthsOfLineThree()
+        {
+            Form1 form = MainForm();
+            string d = WriteGrid("d", "Tile D", 1, 2, 7, 8);
+            string[] lines = File.ReadAllLines(d);
+            lines[3] = "650010 250000.00";
+            File.WriteAllLines(d, lines);
+
+            Convert(form, d);
+
+            Assert.Equal(new[] { "250000,650000,7", "250000,650010,8" }, File.ReadAllLines(d.Replace(".hdr", ".DDM.txt")));
+        }
+
+        [Fact]
         public void CancelInTheDialogConvertsNothing()
         {
             Form1 form = MainForm();
