@@ -295,10 +295,9 @@ namespace ddm2xyz
             int r;
             int c;
             float z;
-            // Both extremes start at 0, so an all-positive grid keeps minz 0 and an all-negative
-            // one keeps the max at 0; the gray scale is then stretched from 0.
-            float minz = 0f;
-            z = 0f;
+            // minz and z (the max) start beyond any height, so the first one read sets both.
+            float minz = float.MaxValue;
+            z = float.MinValue;
 
             // Open binary file
             f = new FileStream(fname, FileMode.Open, FileAccess.Read);
@@ -360,9 +359,8 @@ namespace ddm2xyz
                         for (c = 0; c <= loopTo3; c++)
                         {
                             // Maps minz..max onto 0..255, e.g. minz 0, max 400, height 100 gives
-                            // 64. The checked cast throws OverflowException if the result leaves
-                            // 0..255; a flat grid makes max equal minz and the division gives NaN.
-                            gray = checked((byte)Math.Round((zmatr[c, r] - minz) / (z - minz) * 255f));
+                            // 64; a flat grid divides by 1 and is all black.
+                            gray = checked((byte)Math.Round((zmatr[c, r] - minz) / Math.Max(z - minz, 1f) * 255f));
                             // SetPixel per cell is slow on large grids.
                             bmp.SetPixel(c, r, Color.FromArgb(gray, gray, gray));
                         }
