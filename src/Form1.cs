@@ -50,7 +50,7 @@ namespace ddm2xyz
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler eventHandler = bttnLoadData_to_convert_Click;
+                EventHandler eventHandler = bttnLoadData_Click;
                 if (_bttnLoadData != null)
                 {
                     _bttnLoadData.Click -= eventHandler;
@@ -120,9 +120,7 @@ namespace ddm2xyz
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                // The About button is wired to bttnStart_Click, which opens the about box despite
-                // its name.
-                EventHandler eventHandler = bttnStart_Click;
+                EventHandler eventHandler = bttnAbout_Click;
                 if (_bttnAbout != null)
                 {
                     _bttnAbout.Click -= eventHandler;
@@ -210,7 +208,7 @@ namespace ddm2xyz
         /// Every selected header is shown, parsed and converted in turn; the text box and the
         /// fields keep only the last one.
         /// </summary>
-        private void bttnLoadData_to_convert_Click(object sender, EventArgs e)
+        private void bttnLoadData_Click(object sender, EventArgs e)
         {
             txtBox.Text = "";
             tstlblFileName.Text = "";
@@ -373,7 +371,7 @@ namespace ddm2xyz
             tstPrBar.Value = 0;
         }
 
-        private void bttnStart_Click(object sender, EventArgs e)
+        private void bttnAbout_Click(object sender, EventArgs e)
         {
             MyProject.Forms.AboutBox1.ShowDialog();
         }
