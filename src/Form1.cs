@@ -216,67 +216,57 @@ namespace ddm2xyz
             // Open file dialog
             fopen.Multiselect = true;
             fopen.Filter = "*.hdr|*.hdr";
-            fopen.Multiselect = true;
+            if (fopen.ShowDialog() == DialogResult.OK)
             {
-                if (fopen.ShowDialog() == DialogResult.OK)
+                for (int i = 0; i <= Information.UBound(fopen.FileNames, 1); i++)
                 {
-                    var loopTo = Information.UBound(fopen.FileNames, 1);
-                    for (int i = 0, loopTo1 = loopTo; i <= loopTo1; i++)
+                    var fs = new FileStream(fopen.FileNames[i], FileMode.Open, FileAccess.Read);
+                    var fr = new StreamReader(fs);
+                    txtBox.Text = fr.ReadToEnd();
+                    fr.Close();
+                    fs.Close();
+                    var fname = fopen.FileNames[i];
+                    // Takes the name between the last backslash and the last dot;
+                    // "C:\\a\\tile.hdr" gives "tile", so the grid read is "tile.DDM"
+                    // beside the working directory, not beside the header.
+                    int nameStart = fname.LastIndexOf("\\") + 1;
+                    int nameEnd = fname.LastIndexOf(".");
+                    fname = fname.Substring(nameStart, nameEnd - nameStart);
+                    fname = fname + ".DDM";
+                    tstlblFileName.Text = fname;
+                    bttnAbout.Enabled = true;
+
+                    // Milyen h file-t kell beírni mint adatok és paraméterek
+                    Text = "conversion of " + txtBox.Lines[0];
+                    // Line 10 holds two numbers split at the last space; the part before
+                    // it becomes sor (rows), the part after becomes oszlop (columns).
+                    sor = Conversions.ToInteger(txtBox.Lines[10].Substring(0, txtBox.Lines[10].LastIndexOf(" ")));
+                    oszlop = Conversions.ToInteger(txtBox.Lines[10].Substring(txtBox.Lines[10].LastIndexOf(" ") + 1));
+                    grSize = Conversions.ToInteger(txtBox.Lines[12]);
+                    xstart = txtBox.Lines[2].Substring(0, txtBox.Lines[2].LastIndexOf(" "));
+                    // Drops everything from the last dot, so "650000.00" becomes "650000"
+                    // and can go through ToInteger later.
+                    xstart = xstart.Substring(0, xstart.LastIndexOf("."));
+                    ystart = txtBox.Lines[3].Substring(txtBox.Lines[3].LastIndexOf(" ") + 1);
+                    ystart = ystart.Substring(0, ystart.LastIndexOf("."));
+                    // Lets the form repaint the header text before the blocking conversion
+                    // starts on the UI thread.
+                    Application.DoEvents();
+                    if (CheckBox1.Checked)
                     {
-                        var fs = new FileStream(fopen.FileNames[i], FileMode.Open, FileAccess.Read);
-                        var fr = new StreamReader(fs);
-                        string text = fr.ReadToEnd();
-                        (txtBox.Text) = text;
-                        fr.Close();
-                        fs.Close();
-                        var fname = fopen.FileNames[i];
-                        {
-                            {
-                                var withBlock = fname;
-                                // Takes the name between the last backslash and the last dot;
-                                // "C:\\a\\tile.hdr" gives "tile", so the grid read is "tile.DDM"
-                                // beside the working directory, not beside the header.
-                                int num = withBlock.LastIndexOf("\\") + 1;
-                                int num2 = withBlock.LastIndexOf(".");
-                                fname = withBlock.Substring(num, num2 - num);
-                            }
-                            fname = fname + ".DDM";
-                            (tstlblFileName.Text) = fname;
-                            bttnAbout.Enabled = true;
+                        // The preview bitmap is only built when the box is checked, and
+                        // must exist before Form2 shows it.
+                        conversion(fname, true);
 
-                            // Milyen h file-t kell beírni mint adatok és paraméterek
-                            Text = "conversion of " + txtBox.Lines[0];
-                            // Line 10 holds two numbers split at the last space; the part before
-                            // it becomes sor (rows), the part after becomes oszlop (columns).
-                            sor = Conversions.ToInteger(txtBox.Lines[10].Substring(0, txtBox.Lines[10].LastIndexOf(" ")));
-                            oszlop = Conversions.ToInteger(txtBox.Lines[10].Substring(txtBox.Lines[10].LastIndexOf(" ") + 1));
-                            grSize = Conversions.ToInteger(txtBox.Lines[12]);
-                            xstart = txtBox.Lines[2].Substring(0, txtBox.Lines[2].LastIndexOf(" "));
-                            // Drops everything from the last dot, so "650000.00" becomes "650000"
-                            // and can go through ToInteger later.
-                            xstart = xstart.Substring(0, xstart.LastIndexOf("."));
-                            ystart = txtBox.Lines[3].Substring(txtBox.Lines[3].LastIndexOf(" ") + 1);
-                            ystart = ystart.Substring(0, ystart.LastIndexOf("."));
-                            // Lets the form repaint the header text before the blocking conversion
-                            // starts on the UI thread.
-                            Application.DoEvents();
-                            if (CheckBox1.Checked)
-                            {
-                                // The preview bitmap is only built when the box is checked, and
-                                // must exist before Form2 shows it.
-                                conversion(fname, true);
-
-                                MyProject.Forms.Form2.Show();
-                                MyProject.Forms.Form2.Top = Top;
-                                MyProject.Forms.Form2.Left = Left + Width;
-                                MyProject.Forms.Form2.PictureBox1.Image = bmp;
-                            }
-                            else
-                            {
-                                conversion(fname, false);
-                                Interaction.MsgBox("Konverzió sikerült", MsgBoxStyle.Information);
-                            }
-                        }
+                        MyProject.Forms.Form2.Show();
+                        MyProject.Forms.Form2.Top = Top;
+                        MyProject.Forms.Form2.Left = Left + Width;
+                        MyProject.Forms.Form2.PictureBox1.Image = bmp;
+                    }
+                    else
+                    {
+                        conversion(fname, false);
+                        Interaction.MsgBox("Konverzió sikerült", MsgBoxStyle.Information);
                     }
                 }
             }
