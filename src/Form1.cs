@@ -276,82 +276,71 @@ namespace ddm2xyz
         /// Reads sor*oszlop little-endian Int16 heights in row order and writes one "y,x,z" line
         /// per cell to fname + ".txt". A short file makes ReadInt16 throw EndOfStreamException.
         /// </summary>
-        private void conversion(string fname, bool flag)
+        private void conversion(string fname, bool preview)
         {
             BinaryReader bf;
             FileStream f;
             int r;
             int c;
-            float z;
-            // minz and z (the max) start beyond any height, so the first one read sets both.
+            float maxz;
+            // minz and maxz start beyond any height, so the first one read sets both.
             float minz = float.MaxValue;
-            z = float.MinValue;
+            maxz = float.MinValue;
 
             // Open binary file
             f = new FileStream(fname, FileMode.Open, FileAccess.Read);
             bf = new BinaryReader(f);
 
             StreamWriter outputFile;
-            int i;
-            string text;
             int x;
+            int y;
             float dz;
             // Sized one larger in each direction than the cells filled; only indices below oszlop
             // and sor are used.
             float[,] zmatr = new float[oszlop + 1, sor + 1];
             Cursor = Cursors.WaitCursor;
-            i = Conversions.ToInteger(xstart);
-            x = Conversions.ToInteger(ystart);
-            text = "";
+            x = Conversions.ToInteger(xstart);
+            y = Conversions.ToInteger(ystart);
             // Value never reaches Maximum; the last row sets sor - 1.
             tstPrBar.Maximum = sor;
             zmatr[0, 0] = 0f;
             outputFile = File.CreateText(fname + ".txt");
+            for (r = 0; r < sor; r++)
             {
-                var loopTo = sor - 1;
-                for (r = 0; r <= loopTo; r++)
+                tstPrBar.Value = r;
+                // Rows run southward: row r sits at ystart - r*grSize, e.g. ystart 250000,
+                // grSize 10, r 3 gives 249970.
+                y = (int)Math.Round(Conversions.ToDouble(ystart) - r * grSize);
+                for (c = 0; c < oszlop; c++)
                 {
-                    tstPrBar.Value = r;
-                    // Rows run southward: row r sits at ystart - r*grSize, e.g. ystart 250000,
-                    // grSize 10, r 3 gives 249970.
-                    x = (int)Math.Round(Conversions.ToDouble(ystart) - r * grSize);
-                    var loopTo1 = oszlop - 1;
-                    for (c = 0; c <= loopTo1; c++)
-                    {
-                        // Columns run eastward from xstart by grSize per column.
-                        i = (int)Math.Round(Conversions.ToDouble(xstart) + c * grSize);
-                        dz = bf.ReadInt16();
-                        if (minz > dz)
-                            minz = dz;
-                        if (z < dz)
-                            z = dz;
-                        zmatr[c, r] = dz;
-                        // The row's coordinate is written first and the column's second.
-                        text = x + "," + i + "," + dz;
-                        outputFile.WriteLine(text);
-                    }
+                    // Columns run eastward from xstart by grSize per column.
+                    x = (int)Math.Round(Conversions.ToDouble(xstart) + c * grSize);
+                    dz = bf.ReadInt16();
+                    if (minz > dz)
+                        minz = dz;
+                    if (maxz < dz)
+                        maxz = dz;
+                    zmatr[c, r] = dz;
+                    // The row's coordinate is written first and the column's second.
+                    outputFile.WriteLine(y + "," + x + "," + dz);
                 }
             }
             outputFile.Flush();
             outputFile.Close();
             f.Close();
-            if (flag)
+            if (preview)
             {
                 bmp = new Bitmap(oszlop, sor);
                 byte gray;
+                for (r = 0; r < sor; r++)
                 {
-                    var loopTo2 = sor - 1;
-                    for (r = 0; r <= loopTo2; r++)
+                    for (c = 0; c < oszlop; c++)
                     {
-                        var loopTo3 = oszlop - 1;
-                        for (c = 0; c <= loopTo3; c++)
-                        {
-                            // Maps minz..max onto 0..255, e.g. minz 0, max 400, height 100 gives
-                            // 64; a flat grid divides by 1 and is all black.
-                            gray = checked((byte)Math.Round((zmatr[c, r] - minz) / Math.Max(z - minz, 1f) * 255f));
-                            // SetPixel per cell is slow on large grids.
-                            bmp.SetPixel(c, r, Color.FromArgb(gray, gray, gray));
-                        }
+                        // Maps minz..maxz onto 0..255, e.g. minz 0, maxz 400, height 100 gives
+                        // 64; a flat grid divides by 1 and is all black.
+                        gray = checked((byte)Math.Round((zmatr[c, r] - minz) / Math.Max(maxz - minz, 1f) * 255f));
+                        // SetPixel per cell is slow on large grids.
+                        bmp.SetPixel(c, r, Color.FromArgb(gray, gray, gray));
                     }
                 }
             }
