@@ -26,7 +26,7 @@ namespace ddm2xyz
         [DebuggerNonUserCode()]
         private static void __ENCAddToList(object value)
         {
-            lock ((__ENCList))
+            lock (__ENCList)
             {
                 // Compacting only when the list is full keeps the cost of dropping collected
                 // entries occasional rather than per add.
@@ -35,19 +35,19 @@ namespace ddm2xyz
                     int i = 0;
                     // Shifts live references to the front in their order; entries from i on are
                     // dead and removed.
-                    for (int j = 0, loopTo = (int)(__ENCList.Count - 1); j <= loopTo; j += 1)
+                    for (int j = 0; j < __ENCList.Count; j++)
                     {
                         var wr = __ENCList[j];
                         if (wr.IsAlive)
                         {
                             if (j != i)
-                                (__ENCList[i]) = __ENCList[j];
+                                __ENCList[i] = __ENCList[j];
                             i += 1;
                         }
                     }
 
                     __ENCList.RemoveRange(i, __ENCList.Count - i);
-                    (__ENCList.Capacity) = __ENCList.Count;
+                    __ENCList.Capacity = __ENCList.Count;
                 }
 
                 __ENCList.Add(new WeakReference(RuntimeHelpers.GetObjectValue(value)));
