@@ -32,9 +32,7 @@ namespace ddm2xyz.My
             {
                 if (!addedHandler)
                 {
-                    object obj = addedHandlerLockObject;
-                    ObjectFlowControl.CheckForSyncLockOnValueType(obj);
-                    lock (obj)
+                    lock (addedHandlerLockObject)
                     {
                         if (!addedHandler)
                         {
